@@ -76,4 +76,70 @@ public class tcronogramasTests {
 		Set( page, "Gx_mode", mode );
 		Assert.Equal( display, typeof( tcronogramas ).GetMethod( "IsDsp", Members ).Invoke( page, null ) );
 	}
+
+	// The host example's entry, with what it prints to standard output.
+	static int Run( out string printed, params string[] args )
+	{
+		TextWriter console = Console.Out;
+		StringWriter output = new StringWriter( );
+		Console.SetOut( output );
+		try
+		{
+			return Program.Main( args );
+		}
+		finally
+		{
+			Console.SetOut( console );
+			printed = output.ToString( );
+		}
+	}
+
+	[Fact]
+	public void Host_runs_the_date_validation_event( )
+	{
+		string printed;
+		Assert.Equal( 0, Run( out printed, "VALID_CROFECHA", "CROFECHA=2026-12-16" ) );
+		JObject values = (JObject)JObject.Parse( printed )["values"];
+		Assert.Equal( "2026", (string)values["A394CroAnio"] );
+		Assert.Equal( "12", (string)values["A393CroMes"] );
+		Assert.Equal( "Miércoles", (string)values["A392CroDiaSema"] );
+	}
+
+	[Theory]
+	[InlineData( "NOSUCHEVENT" )]
+	[InlineData( "ENTER" )]
+	public void Host_refuses_an_event_the_page_does_not_register_or_hold( string name )
+	{
+		string printed;
+		Assert.Equal( 1, Run( out printed, name ) );
+		Assert.Equal( "", printed );
+	}
+
+	[Fact]
+	public void Every_event_metadata_joins_into_one_text_that_parses( )
+	{
+		string printed;
+		Assert.Equal( 0, Run( out printed ) );
+		JObject load = JObject.Parse( printed );
+		Assert.Equal( "Warn", (string)load["ajaxOnSessionTimeout"] );
+		Assert.Equal( 21, ( (JObject)load["events"] ).Count );
+		JToken valid = load["events"]["VALID_CROFECHA"];
+		Assert.Equal( "Valid_Crofecha", (string)valid["handler"] );
+		Assert.Equal( 5, ( (JArray)valid["iparms"] ).Count );
+		Assert.Equal( 4, ( (JArray)valid["oparms"] ).Count );
+	}
+
+	[Fact]
+	public void Cleanup_closes_connections_only_for_the_main_page( )
+	{
+		StringWriter output = new StringWriter( );
+		GxContext caller = new GxContext { Output = output };
+		new tcronogramas( caller ).cleanup( );
+		Assert.False( caller.ConnectionsClosed );
+		Assert.Equal( "", (string)JObject.Parse( output.ToString( ) )["focus"] );
+		tcronogramas main = new tcronogramas( );
+		main.context.Output = new StringWriter( );
+		main.cleanup( );
+		Assert.True( main.context.ConnectionsClosed );
+	}
 }
